@@ -40,9 +40,8 @@ namespace Livraria.Domain.Entities {
             Editora = editora ?? throw new ArgumentNullException(nameof(editora));
             Genero = genero ?? throw new ArgumentNullException(nameof(genero));
             Preco = preco;
-            // Only the foreign key changes here; the Catalogo navigation property is not touched
-            // and can point to a different catalogue.
             CatalogoId = catalogoId;
+            Catalogo = Catalogo?.CatalogoId == catalogoId ? Catalogo : null;
         }
 
         public int Id { get; set; }
