@@ -12,10 +12,11 @@ namespace Livraria.Tests {
 
         private readonly SqliteConnection _conexao = new("Data Source=:memory:");
 
+        public UnitOfWorkTests() => _conexao.Open();
+
         public void Dispose() => _conexao.Dispose();
 
         private UnitOfWork NovaUnidade() {
-            _conexao.Open();
             var contexto = new AppDbContext(new DbContextOptionsBuilder<AppDbContext>().UseSqlite(_conexao).Options);
             contexto.Database.EnsureCreated();
             return new UnitOfWork(contexto);
